@@ -115,6 +115,7 @@ public class btnSelectScript : MonoBehaviour
 
     public void onBtnReleaseError()
     {
+        onBtnRelease();
     }
 
     public void playPopSound(float pitch)

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class mainHealthManager : MonoBehaviour
+{
+	public float health = 100f;
+
+	public void doDamage(float damage, bool byVehicle, GameObject vehicle)
+	{
+		this.health -= damage;
+	}
+}

@@ -20,9 +20,9 @@ public class HostMigration : NetworkMigrationManager
 
 		if (youAreNewHost)
 		{
-			// The other clients reconnect on NetworkManager.singleton.networkPort, so this port
-			// must match it for them to reach the new host.
-			BecomeNewHost(7777);
+			// Listens on NetworkManager.singleton.networkPort, the port the other clients
+			// reconnect on.
+			BecomeNewHost(NetworkManager.singleton.networkPort);
 		}
 		else
 		{

@@ -1,6 +1,44 @@
 using Unity;
+using UnityEngine;
 using UnityEngine.Networking;
+using UnityEngine.Networking.NetworkSystem;
 using Xunit;
+
+public class HostMigrationTests : SceneTest
+{
+	private HostMigration LoseHost(int youId)
+	{
+		NetworkManager.singleton = new NetworkManager();
+		NetworkManager.singleton.networkPort = 7010;
+		NetworkServer.active = false;
+		NetworkServer.listenPort = 0;
+		HostMigration migration = new GameObject().AddComponent<HostMigration>();
+		migration.peers = new PeerInfoMessage[]
+		{
+			new PeerInfoMessage { connectionId = 1, address = "127.0.0.1", isHost = true },
+			new PeerInfoMessage { connectionId = 3, address = "127.0.0.3", isYou = youId == 3 },
+			new PeerInfoMessage { connectionId = 2, address = "127.0.0.2", isYou = youId == 2 }
+		};
+		Assert.True(migration.LostHostOnClient(new NetworkConnection()));
+		return migration;
+	}
+
+	[Fact]
+	public void NewHostListensOnNetworkPortAndTheOthersReconnectThere()
+	{
+		this.LoseHost(2);
+		Assert.True(NetworkServer.active);
+		Assert.Equal(7010, NetworkServer.listenPort);
+
+		HostMigration client = this.LoseHost(3);
+		Assert.False(NetworkServer.active);
+		Assert.True(client.waitingReconnectToNewHost);
+		Assert.Equal("127.0.0.2", client.newHostAddress);
+		Assert.Equal("127.0.0.2", NetworkManager.singleton.networkAddress);
+		Assert.Equal("127.0.0.2", NetworkManager.singleton.client.serverIp);
+		Assert.Equal(7010, NetworkManager.singleton.client.serverPort);
+	}
+}
 
 public class NetworkArrayTests
 {

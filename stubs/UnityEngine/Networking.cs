@@ -120,8 +120,7 @@ namespace UnityEngine.Networking
 	{
 		public enum SceneChangeOption
 		{
-			StayInOnlineScene,
-			SwitchToOfflineScene
+			StayInOnlineScene
 		}
 
 		public PeerInfoMessage[] peers = new PeerInfoMessage[0];
@@ -179,8 +178,6 @@ namespace UnityEngine.Networking.NetworkSystem
 		public int connectionId;
 
 		public string address;
-
-		public int port;
 
 		public bool isHost;
 

@@ -37,15 +37,9 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj)
 		{
-			if (obj is GameObject gameObject)
-			{
-				gameObject.destroyed = true;
-				GameObject.scene.Remove(gameObject);
-			}
-			else if (obj is Component component)
-			{
-				component.gameObject.components.Remove(component);
-			}
+			GameObject gameObject = (GameObject)obj;
+			gameObject.destroyed = true;
+			GameObject.scene.Remove(gameObject);
 		}
 	}
 

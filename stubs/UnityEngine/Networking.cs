@@ -149,14 +149,14 @@ namespace UnityEngine.Networking
 		/// <summary>
 		/// The new host is the peer with the lowest connectionId that is not the old host.
 		/// </summary>
-		public virtual bool FindNewHost(out PeerInfoMessage newHostInfo, out bool youAreNewHost)
+		public bool FindNewHost(out PeerInfoMessage newHostInfo, out bool youAreNewHost)
 		{
 			newHostInfo = this.peers.Where(peer => !peer.isHost).OrderBy(peer => peer.connectionId).FirstOrDefault();
 			youAreNewHost = newHostInfo != null && newHostInfo.isYou;
 			return newHostInfo != null;
 		}
 
-		public virtual bool BecomeNewHost(int port)
+		public bool BecomeNewHost(int port)
 		{
 			NetworkServer.active = true;
 			NetworkServer.listenPort = port;

@@ -50,7 +50,7 @@ public class TrafficTests : SceneTest
 		{
 			GameObject point = new GameObject();
 			point.transform.position = new Vector3(i * 5f, 0f, z);
-			point.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
+			point.transform.eulerAngles = new Vector3(0f, 90f, 0f);
 			return point;
 		}).ToList();
 	}
@@ -198,7 +198,7 @@ public class TankTests : SceneTest
 		this.tank.parent.GetComponent<Rigidbody>().velocity = new Vector3(1f, 0f, 0f);
 		this.tank.shootPos = new GameObject().transform;
 		this.tank.shootPos.position = new Vector3(0f, 1f, 0f);
-		this.tank.shootPos.rotation = Quaternion.Euler(0f, 90f, 0f);
+		this.tank.shootPos.eulerAngles = new Vector3(0f, 90f, 0f);
 		this.tank.shootForce = 300f;
 		this.tank.shootParticles = new GameObject().AddComponent<ParticleSystem>();
 		this.tank.bullet = Body("canonBall", 0f, 0f, 0f);

@@ -21,16 +21,14 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 
-		public float mass = 1f;
-
 		public RigidbodyConstraints constraints;
 
 		/// <summary>
-		/// A force acting for one physics step.
+		/// A force acting for one physics step on a body of mass 1.
 		/// </summary>
 		public void AddForce(Vector3 force)
 		{
-			this.velocity += force * Time.deltaTime / this.mass;
+			this.velocity += force * Time.deltaTime;
 		}
 
 		/// <summary>

@@ -48,11 +48,10 @@ public class boomScript : MonoBehaviour
                         rb.AddExplosionForce(power, explosionPos, radius, 3.0F);
                         if (hit.transform.tag == "mainVehicle")
                         {
-                            float distancePP9;
-                            distancePP9 = Vector3.Distance(base.gameObject.transform.position, hit.transform.position);
+                            float distance = Vector3.Distance(base.gameObject.transform.position, hit.transform.position);
                             // Damage falls with distance. Power 10 at 2 units gives 10 / (2 * 500)
                             // = 0.01.
-                            hit.GetComponent<mainHealthManager>().doDamage(power / (distancePP9 * 500), false, null);
+                            hit.GetComponent<mainHealthManager>().doDamage(power / (distance * 500), false, null);
                         }
                     }
                 }

@@ -56,26 +56,26 @@ public class tankerScript : MonoBehaviour
 		this.meshObject.GetComponent<Renderer>().material.mainTexture = this.blackTexture;
 		this.canExplode = false;
 		base.GetComponent<driveTrafficVehicle>().exploded = true;
-		Collider[] array = Physics.OverlapSphere(base.transform.position, this.blowRadius);
-		foreach (Collider collider in array)
+		Collider[] colliders = Physics.OverlapSphere(base.transform.position, this.blowRadius);
+		foreach (Collider collider in colliders)
 		{
-			Rigidbody component = collider.GetComponent<Rigidbody>();
-			if (component != null)
+			Rigidbody rb = collider.GetComponent<Rigidbody>();
+			if (rb != null)
 			{
-				component.AddExplosionForce(this.blowForce, base.transform.position, this.blowRadius, 3f);
+				rb.AddExplosionForce(this.blowForce, base.transform.position, this.blowRadius, 3f);
 				if (collider.transform.tag == "enemyVehicle")
 				{
-					float num = Vector3.Distance(base.transform.position, collider.transform.position);
+					float distance = Vector3.Distance(base.transform.position, collider.transform.position);
 					// The cast happens before "* 2", so damage is even and drops to 0 far away.
 					// With blowForce 10000: distance 2 gives 20, distance 4 gives 10, distance 30
 					// gives 0.
-					int num2 = (int)(this.blowForce / (num * 500f)) * 2;
-					if (num2 > this.damage)
+					int blastDamage = (int)(this.blowForce / (distance * 500f)) * 2;
+					if (blastDamage > this.damage)
 					{
-						num2 = this.damage;
+						blastDamage = this.damage;
 					}
-					collider.GetComponent<enemyHealthManager>().getDamage(num2);
-					Debug.Log("damage by radius: " + num2);
+					collider.GetComponent<enemyHealthManager>().getDamage(blastDamage);
+					Debug.Log("damage by radius: " + blastDamage);
 				}
 			}
 		}

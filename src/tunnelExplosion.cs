@@ -36,13 +36,13 @@ public class tunnelExplosion : MonoBehaviour
 			}
 			// The sphere is centred on explosionPosition, not on this trigger.
 			Vector3 position = this.explosionPosition.transform.position;
-			Collider[] array = Physics.OverlapSphere(position, this.radius);
-			foreach (Collider collider in array)
+			Collider[] colliders = Physics.OverlapSphere(position, this.radius);
+			foreach (Collider collider in colliders)
 			{
-				Rigidbody component = collider.GetComponent<Rigidbody>();
-				if (component != null)
+				Rigidbody rb = collider.GetComponent<Rigidbody>();
+				if (rb != null)
 				{
-					component.AddExplosionForce(this.power, position, this.radius, 3f);
+					rb.AddExplosionForce(this.power, position, this.radius, 3f);
 				}
 			}
 		}

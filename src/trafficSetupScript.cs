@@ -36,34 +36,34 @@ public class trafficSetupScript : MonoBehaviour
 		{
 			for (int k = 0; k < this.trafficAmountPerLane; k++)
 			{
-				GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.trafficVehicle[this.omgevingsManager.GetComponent<environmentGenerator>().RandomIntFromList(this.trafficVehicle)]);
+				GameObject vehicle = UnityEngine.Object.Instantiate<GameObject>(this.trafficVehicle[this.omgevingsManager.GetComponent<environmentGenerator>().RandomIntFromList(this.trafficVehicle)]);
 				switch (j)
 				{
 				case 0:
-					foreach (GameObject item in this.omgevingsManager.GetComponent<environmentGenerator>().trafficRoutePoint1)
+					foreach (GameObject routePoint in this.omgevingsManager.GetComponent<environmentGenerator>().trafficRoutePoint1)
 					{
-						gameObject.GetComponent<driveTrafficVehicle>().trafficRoutePoint.Add(item);
+						vehicle.GetComponent<driveTrafficVehicle>().trafficRoutePoint.Add(routePoint);
 					}
 					break;
 				case 1:
-					foreach (GameObject item2 in this.omgevingsManager.GetComponent<environmentGenerator>().trafficRoutePoint2)
+					foreach (GameObject routePoint in this.omgevingsManager.GetComponent<environmentGenerator>().trafficRoutePoint2)
 					{
-						gameObject.GetComponent<driveTrafficVehicle>().trafficRoutePoint.Add(item2);
+						vehicle.GetComponent<driveTrafficVehicle>().trafficRoutePoint.Add(routePoint);
 					}
 					break;
 				case 2:
-					foreach (GameObject item3 in this.omgevingsManager.GetComponent<environmentGenerator>().trafficRoutePoint3)
+					foreach (GameObject routePoint in this.omgevingsManager.GetComponent<environmentGenerator>().trafficRoutePoint3)
 					{
-						gameObject.GetComponent<driveTrafficVehicle>().trafficRoutePoint.Add(item3);
+						vehicle.GetComponent<driveTrafficVehicle>().trafficRoutePoint.Add(routePoint);
 					}
 					break;
 				}
 				// Height is fixed at 1. Only x and z come from the route point.
-				gameObject.transform.position = new Vector3(gameObject.GetComponent<driveTrafficVehicle>().trafficRoutePoint[this.lanePosition[j]].transform.position.x, 1f, gameObject.GetComponent<driveTrafficVehicle>().trafficRoutePoint[this.lanePosition[j]].transform.position.z);
-				gameObject.transform.rotation = gameObject.GetComponent<driveTrafficVehicle>().trafficRoutePoint[this.lanePosition[j]].transform.rotation;
+				vehicle.transform.position = new Vector3(vehicle.GetComponent<driveTrafficVehicle>().trafficRoutePoint[this.lanePosition[j]].transform.position.x, 1f, vehicle.GetComponent<driveTrafficVehicle>().trafficRoutePoint[this.lanePosition[j]].transform.position.z);
+				vehicle.transform.rotation = vehicle.GetComponent<driveTrafficVehicle>().trafficRoutePoint[this.lanePosition[j]].transform.rotation;
 				// Shifts the car one unit to its right of the route line.
-				gameObject.transform.position += gameObject.transform.right * 1f;
-				gameObject.GetComponent<driveTrafficVehicle>().routePoint = this.lanePosition[j];
+				vehicle.transform.position += vehicle.transform.right * 1f;
+				vehicle.GetComponent<driveTrafficVehicle>().routePoint = this.lanePosition[j];
 				// Advances by one spacing. With 40 points and 4 cars, the indices are 5, 15, 25,
 				// 35. The last index always stays below the point count, but an empty route throws
 				// on index 0.

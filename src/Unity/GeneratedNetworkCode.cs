@@ -20,11 +20,10 @@ namespace Unity
                 writer.Write((UInt16)0);
                 return;
             }
-            UInt16 num = (UInt16)value.Length;
-            writer.Write(num);
-            for (UInt16 i = 0; i < value.Length; i = (UInt16)(i + 1))
+            writer.Write((UInt16)value.Length);
+            for (UInt16 i = 0; i < value.Length; i++)
             {
-                writer.Write(value[(int)i]);
+                writer.Write(value[i]);
             }
         }
         // Int32[]
@@ -35,13 +34,12 @@ namespace Unity
                 writer.Write((UInt16)0);
                 return;
             }
-            UInt16 num = (UInt16)value.Length;
-            writer.Write(num);
-            for (UInt16 i = 0; i < value.Length; i = (UInt16)(i + 1))
+            writer.Write((UInt16)value.Length);
+            for (UInt16 i = 0; i < value.Length; i++)
             {
                 // Ints go as packed unsigned values. The cast keeps the bits, so negatives come
                 // back unchanged.
-                writer.WritePackedUInt32((UInt32)value[(int)i]);
+                writer.WritePackedUInt32((UInt32)value[i]);
             }
         }
         // Boolean[]
@@ -52,24 +50,23 @@ namespace Unity
                 writer.Write((UInt16)0);
                 return;
             }
-            UInt16 num = (UInt16)value.Length;
-            writer.Write(num);
-            for (UInt16 i = 0; i < value.Length; i = (UInt16)(i + 1))
+            writer.Write((UInt16)value.Length);
+            for (UInt16 i = 0; i < value.Length; i++)
             {
-                writer.Write(value[(int)i]);
+                writer.Write(value[i]);
             }
         }
         // String[]
         public static string[] _ReadArrayString_None(NetworkReader reader)
         {
-            int num = (int)reader.ReadUInt16();
-            if (num == 0)
+            int count = reader.ReadUInt16();
+            if (count == 0)
             {
                 // Count 0 returns a fresh empty array, and no elements follow in the stream.
                 return new string[0];
             }
-            string[] array = new string[num];
-            for (int i = 0; i < num; i = (int)((UInt16)(i + 1)))
+            string[] array = new string[count];
+            for (int i = 0; i < count; i++)
             {
                 array[i] = reader.ReadString();
             }
@@ -78,13 +75,13 @@ namespace Unity
         // Int32[]
         public static int[] _ReadArrayInt32_None(NetworkReader reader)
         {
-            int num = (int)reader.ReadUInt16();
-            if (num == 0)
+            int count = reader.ReadUInt16();
+            if (count == 0)
             {
                 return new int[0];
             }
-            int[] array = new int[num];
-            for (int i = 0; i < num; i = (int)((UInt16)(i + 1)))
+            int[] array = new int[count];
+            for (int i = 0; i < count; i++)
             {
                 array[i] = (int)reader.ReadPackedUInt32();
             }
@@ -93,13 +90,13 @@ namespace Unity
         // Boolean[]
         public static bool[] _ReadArrayBoolean_None(NetworkReader reader)
         {
-            int num = (int)reader.ReadUInt16();
-            if (num == 0)
+            int count = reader.ReadUInt16();
+            if (count == 0)
             {
                 return new bool[0];
             }
-            bool[] array = new bool[num];
-            for (int i = 0; i < num; i = (int)((UInt16)(i + 1)))
+            bool[] array = new bool[count];
+            for (int i = 0; i < count; i++)
             {
                 array[i] = reader.ReadBoolean();
             }

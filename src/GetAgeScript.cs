@@ -23,7 +23,7 @@ public class GetAgeScript : MonoBehaviour
     void Update()
     {
         // Shows the slider value with no decimals, so 12.6 reads as "13".
-        guitext.text = string.Empty + sliderObject.value.ToString("F0");
+        guitext.text = sliderObject.value.ToString("F0");
 
         // A value of 0 or below counts as no answer, so only the error button shows.
         if (sliderObject.value > 0)

@@ -40,7 +40,7 @@ public class tankShoot : MonoBehaviour {
 		{
 			shootParticles.Play();
 
-			GameObject projectile = Instantiate(bullet, shootPos.position, shootPos.rotation) as GameObject;
+			GameObject projectile = Instantiate(bullet, shootPos.position, shootPos.rotation);
 			// Start the shell at the tank's own velocity so a moving tank does not outrun its
 			// shots.
 			projectile.GetComponent<Rigidbody>().velocity = parent.GetComponent<Rigidbody>().velocity;

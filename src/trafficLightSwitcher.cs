@@ -56,7 +56,7 @@ public class trafficLightSwitcher : MonoBehaviour
 				base.StartCoroutine(this.setTrafficLightGreen(i));
 			}
 		}
-		base.Invoke("switchDirection", (float)this.switchTime);
+		base.Invoke("switchDirection", this.switchTime);
 	}
 
 	private IEnumerator setTrafficLightGreen(int number)

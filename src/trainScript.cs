@@ -33,7 +33,7 @@ public class trainScript : MonoBehaviour
 		if (this.useHornSound)
 		{
 			// The integer Range excludes the max, so the default delay is 8 to 19 s.
-			base.Invoke("randomHorn", (float)UnityEngine.Random.Range(this.hornFrequencyMin, this.hornFrequencyMax));
+			base.Invoke("randomHorn", UnityEngine.Random.Range(this.hornFrequencyMin, this.hornFrequencyMax));
 		}
 	}
 
@@ -44,7 +44,7 @@ public class trainScript : MonoBehaviour
 		// Clearing useHornSound stops the chain, but a horn already scheduled still plays.
 		if (this.useHornSound)
 		{
-			base.Invoke("randomHorn", (float)UnityEngine.Random.Range(this.hornFrequencyMin, this.hornFrequencyMax));
+			base.Invoke("randomHorn", UnityEngine.Random.Range(this.hornFrequencyMin, this.hornFrequencyMax));
 		}
 	}
 
@@ -77,12 +77,12 @@ public class trainScript : MonoBehaviour
 		{
 			if (base.gameObject.transform.position.z < -40f)
 			{
-				base.gameObject.transform.position = new Vector3(base.gameObject.transform.position.x, base.gameObject.transform.position.y, (float)this.levelSize * 6.4f + 40f);
+				base.gameObject.transform.position = new Vector3(base.gameObject.transform.position.x, base.gameObject.transform.position.y, this.levelSize * 6.4f + 40f);
 			}
 		}
 		else if (this.right)
 		{
-			if (base.gameObject.transform.position.z > (float)this.levelSize * 6.4f + 40f)
+			if (base.gameObject.transform.position.z > this.levelSize * 6.4f + 40f)
 			{
 				base.gameObject.transform.position = new Vector3(base.gameObject.transform.position.x, base.gameObject.transform.position.y, -40f);
 			}
@@ -91,10 +91,10 @@ public class trainScript : MonoBehaviour
 		{
 			if (base.gameObject.transform.position.x < -40f)
 			{
-				base.gameObject.transform.position = new Vector3((float)this.levelSize * 6.4f + 40f, base.gameObject.transform.position.y, base.gameObject.transform.position.z);
+				base.gameObject.transform.position = new Vector3(this.levelSize * 6.4f + 40f, base.gameObject.transform.position.y, base.gameObject.transform.position.z);
 			}
 		}
-		else if (this.down && base.gameObject.transform.position.x > (float)this.levelSize * 6.4f + 40f)
+		else if (this.down && base.gameObject.transform.position.x > this.levelSize * 6.4f + 40f)
 		{
 			base.gameObject.transform.position = new Vector3(-40f, base.gameObject.transform.position.y, base.gameObject.transform.position.z);
 		}

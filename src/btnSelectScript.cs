@@ -52,7 +52,7 @@ public class btnSelectScript : MonoBehaviour
 
     public void onBtnSelect()
     {
-        btnPressSound.GetComponent<AudioSource>().Play();
+        btnPressSound.Play();
         // Only y changes. x is kept and z is reset to 0.
         if (hasTwo && btnChildSecond != null)
         {
@@ -74,7 +74,7 @@ public class btnSelectScript : MonoBehaviour
     /// </summary>
     public void onBtnSelectError()
     {
-        btnPressErrorSound.GetComponent<AudioSource>().Play();
+        btnPressErrorSound.Play();
         if (hasTwo && btnChildSecond != null)
         {
             btnChildSecond.GetComponent<RectTransform>().localPosition = new Vector3(btnChildSecond.GetComponent<RectTransform>().localPosition.x,
@@ -95,7 +95,7 @@ public class btnSelectScript : MonoBehaviour
     /// </summary>
     public void onBtnRelease()
     {
-        btnReleaseSound.GetComponent<AudioSource>().Play();
+        btnReleaseSound.Play();
         if (hasTwo && btnChildSecond != null)
         {
             btnChildSecond.GetComponent<RectTransform>().localPosition = new Vector3(btnChildSecond.GetComponent<RectTransform>().localPosition.x,

@@ -64,25 +64,21 @@ public class trafficLightSwitcher : MonoBehaviour
 		// The delay gives an all-red gap, so the old direction goes red before the new one goes
 		// green.
 		yield return new WaitForSeconds(2f);
-		int n;
-		for (n = 0; n < this.direction[number].trafficLight.Length; n++)
+		for (int n = 0; n < this.direction[number].trafficLight.Length; n++)
 		{
 			this.direction[number].trafficLight[n].GetComponent<setTrafficLight>().setGreen();
 		}
 		this.dir[number] = true;
-		yield break;
 	}
 
 	private IEnumerator setTrafficLightRed(int number)
 	{
-		int n;
-		for (n = 0; n < this.direction[number].trafficLight.Length; n++)
+		for (int n = 0; n < this.direction[number].trafficLight.Length; n++)
 		{
 			this.direction[number].trafficLight[n].GetComponent<setTrafficLight>().setRed();
 		}
 		this.dir[number] = false;
 		yield return new WaitForEndOfFrame();
-		yield break;
 	}
 
 	[Serializable]

@@ -26,7 +26,7 @@ public class CannonballTests : SceneTest
 		this.far = Body("vehicle", 0f, 1f, 6f);
 		this.ball = Body("canonBall", 0f, 1f, 0f).AddComponent<boomScript>();
 		this.ball.ps = new GameObject().AddComponent<ParticleSystem>();
-		PlayerLoop.Run(0.02f);
+		PlayerLoop.Run(Time.deltaTime);
 	}
 
 	private void Hit()
@@ -89,7 +89,7 @@ public class TankerTests : SceneTest
 		this.near = this.Enemy(2f);
 		this.further = this.Enemy(4f);
 		this.outside = this.Enemy(11f);
-		PlayerLoop.Run(0.02f);
+		PlayerLoop.Run(Time.deltaTime);
 	}
 
 	private GameObject Enemy(float x)
@@ -160,7 +160,7 @@ public class TunnelExplosionTests : SceneTest
 		this.tunnel.explosion = new GameObject().AddComponent<ParticleSystem>();
 		this.mainVehicle = Body("mainVehicle", 1f, 0f, 0f);
 		this.far = Body("vehicle", 0f, 0f, 6f);
-		PlayerLoop.Run(0.02f);
+		PlayerLoop.Run(Time.deltaTime);
 	}
 
 	[Fact]
@@ -198,7 +198,7 @@ public class PlantTests : SceneTest
 		plant.vegParticles = new GameObject().AddComponent<ParticleSystem>();
 		Collider mainVehicle = Body("mainVehicle", 3f, 0f, 0f).GetComponent<Collider>();
 		Collider car = Body("vehicle", 5f, 0f, 0f).GetComponent<Collider>();
-		PlayerLoop.Run(0.02f);
+		PlayerLoop.Run(Time.deltaTime);
 
 		plant.gameObject.SendMessage("OnTriggerEnter", mainVehicle);
 		Assert.False(plant.veg.activeSelf);

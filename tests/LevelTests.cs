@@ -148,7 +148,7 @@ public class TrainTests : SceneTest
 	{
 		trainScript train = this.BuildTrain(x, z);
 		typeof(trainScript).GetField(direction).SetValue(train, true);
-		PlayerLoop.Run(0.02f);
+		PlayerLoop.Run(Time.deltaTime);
 		Vector3 velocity = Velocity(train.gameObject);
 		Assert.Equal(10f, velocity.magnitude);
 		Assert.True(Vector3.Distance(velocity.normalized, train.transform.forward) < 0.001f);
@@ -221,7 +221,7 @@ public class TankTests : SceneTest
 	[Fact]
 	public void AimsAheadOfTheMainVehicleAndFiresEvery4To7Seconds()
 	{
-		Rigidbody[] bullets = this.Run(0.02f, 10f);
+		Rigidbody[] bullets = this.Run(Time.deltaTime, 10f);
 		Assert.True(this.tank.shootParticles.isPlaying);
 		Assert.Single(bullets);
 		// The tank's velocity, plus -forward * 300 * 10 / 15 for one physics step.

@@ -23,7 +23,7 @@ public class AgePromptTests : SceneTest
 		this.loader = new GameObject().AddComponent<LoadSceneToMain>();
 		this.loader.sliderObject = this.slider;
 		this.loader.gameNameObj = new GameObject();
-		PlayerLoop.Run(0.02f);
+		PlayerLoop.Run(Time.deltaTime);
 	}
 
 	[Fact]
@@ -92,7 +92,7 @@ public class MenuButtonTests : SceneTest
 		button.hasTwo = hasTwo;
 		button.btnChild = new GameObject().AddComponent<RectTransform>();
 		button.btnChildSecond = new GameObject().AddComponent<RectTransform>();
-		PlayerLoop.Run(0.02f);
+		PlayerLoop.Run(Time.deltaTime);
 		return button;
 	}
 
